@@ -1,0 +1,12 @@
+using System.Windows;
+
+
+namespace WpfElraRiaDemo {
+    
+    
+    /// <summary>
+    /// App
+    /// </summary>
+    public partial class App : Application {
+    }
+}
