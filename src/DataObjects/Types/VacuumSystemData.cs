@@ -1,0 +1,42 @@
+using System;
+
+namespace WpfElraRiaDemo.DataObjects.Types
+{
+    /// <summary>
+    /// One equipment record. LoadDataFromDisk fills property i from tab field i, so the order of
+    /// the properties is the column order of the data file.
+    /// </summary>
+    class VacuumSystemData
+    {
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public string EquipmentSubTypeName { get; set; }
+        public string EquipmentTaskingDesc { get; set; }
+        public string Manufacturer { get; set; }
+        public string VacuumVIN { get; set; }
+        public string VacuumRate { get; set; }
+        public string VacuumHoldingCapacity { get; set; }
+        public string VacuumQuantity { get; set; }
+        public string IsSolidCapable { get; set; }
+        public string IsLiquidCapable { get; set; }
+        public string VacuumRequirements { get; set; }
+        public string VacuumComments { get; set; }
+        public string IsSkimmingCapable { get; set; }
+        public string IsVacuumTruck { get; set; }
+        public Uri VacuumManufacturerURL { get; set; }
+        public string OSRONumber { get; set; }
+        public string Owner { get; set; }
+        public string LocationName { get; set; }
+        public string LocationStreetAddress1 { get; set; }
+        public string LocationStreetAddress2 { get; set; }
+        public string LocationCity { get; set; }
+        public string LocationState { get; set; }
+        public string LocationRegion { get; set; }
+        public string LocationPostalCode { get; set; }
+        public string LocationCountry { get; set; }
+        public string PointOfContactName { get; set; }
+        public string PointOfContactPhone { get; set; }
+        public string PointOfContactEMail { get; set; }
+        public string ResponseType { get; set; }
+    }
+}
