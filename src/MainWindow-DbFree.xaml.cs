@@ -1494,8 +1494,8 @@ namespace WpfElraRiaDemo
             }
             if (name == "OilyWaterSeparator")
             {
-                ws.DeleteColumn(7);
                 ws.DeleteColumn(8);
+                ws.DeleteColumn(7);
             }
             if (name == "Pump")
             {
@@ -1891,7 +1891,7 @@ namespace WpfElraRiaDemo
                 output += string.Format("{0}; ", countryOptions);
             }
 
-            int selectedEqType = Convert.ToInt32(currentEquipType.Tag) - 1;
+            int selectedEqType = PartTvResults.Items.IndexOf(currentEquipType);
 
             List<EquipmentFilter> eqFltr = GetEqFilters();
             List<EquipmentTypeData> eqt = EquipmentTypeData.GetEqTypes();
