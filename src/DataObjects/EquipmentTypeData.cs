@@ -17,7 +17,7 @@ namespace WpfElraRiaDemo.DataObjects
         /// </summary>
         public static List<EquipmentTypeData> GetEqTypes()
         {
-            List<EquipmentTypeData> equipmentTypes = new List<EquipmentTypeData>();
+            var equipmentTypes = new List<EquipmentTypeData>();
             equipmentTypes.Add(new EquipmentTypeData { Id = "1", EquipmentName = "Aircraft", DataExists = true });
             equipmentTypes.Add(new EquipmentTypeData { Id = "2", EquipmentName = "Boom", DataExists = true });
             equipmentTypes.Add(new EquipmentTypeData { Id = "3", EquipmentName = "Communication Equipment", DataExists = true });
