@@ -2120,6 +2120,7 @@ namespace WpfElraRiaDemo
             {
                 MessageBox.Show(
                     "An exception happened while trying to show the user manual.  Please clear your temporary files and try again.");
+                return;
             }
 
             // The shell opens the .pdf in the default viewer.
@@ -2930,6 +2931,10 @@ namespace WpfElraRiaDemo
             {
                 MessageBox.Show(string.Format("{0}", ex.Message), "Error Exporting Data", MessageBoxButton.OK,
                     MessageBoxImage.Error);
+            }
+            finally
+            {
+                ep.Dispose();
             }
         }
     }
