@@ -201,21 +201,20 @@ namespace WpfElraRiaDemo
         private bool AnyFilterActive(int eqID, List<EquipmentFilter> eqFltrs)
         {
             bool output = false;
-            EquipmentTypeData.GetEqTypes();
 
             int c = 0;
 
-            if (eqFltrs[Convert.ToInt32(eqID)].EquipmentSubType != null)
+            if (eqFltrs[eqID].EquipmentSubType != null)
             {
                 c += eqFltrs[eqID].EquipmentSubType.Count;
             }
 
-            if (eqFltrs[Convert.ToInt32(eqID)].EquipmentTasking != null)
+            if (eqFltrs[eqID].EquipmentTasking != null)
             {
                 c += eqFltrs[eqID].EquipmentTasking.Count;
             }
 
-            if (eqFltrs[Convert.ToInt32(eqID)].EquipmentCapability != null)
+            if (eqFltrs[eqID].EquipmentCapability != null)
             {
                 c += eqFltrs[eqID].EquipmentCapability.Count;
             }
@@ -2732,19 +2731,15 @@ namespace WpfElraRiaDemo
 
                         foreach (object odata in data)
                         {
-                            // A fresh instance is created only to read the row's type name and
-                            // properties; the values come from odata.
-                            object tempd = Activator.CreateInstance(odata.GetType());
-
                             // The header is built once per group, from the first row.
                             if (header == string.Empty)
                             {
-                                foreach (PropertyInfo info in tempd.GetType().GetProperties())
+                                foreach (PropertyInfo info in odata.GetType().GetProperties())
                                 {
                                     // Header cells go through the same unit filter as the values,
                                     // with the property name passed as the value. Header and rows
                                     // therefore drop the same columns.
-                                    header += FilterTypeForSelectedSystemOfUnits(tempd.GetType().Name, info.Name,
+                                    header += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, info.Name,
                                         info.Name, IsMetric);
                                 }
 
@@ -2756,20 +2751,20 @@ namespace WpfElraRiaDemo
                                 }
                             }
 
-                            foreach (PropertyInfo x in tempd.GetType().GetProperties())
+                            foreach (PropertyInfo x in odata.GetType().GetProperties())
                             {
                                 if (x.GetValue(odata) == null)
                                 {
                                     // A null value becomes an empty quoted field, so the columns
                                     // stay aligned.
-                                    dataString += FilterTypeForSelectedSystemOfUnits(tempd.GetType().Name, x.Name,
+                                    dataString += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, x.Name,
                                         string.Empty, IsMetric);
                                 }
                                 else
                                 {
                                     // Double quotes inside a value become apostrophes, so every
                                     // value stays a single quoted CSV field.
-                                    dataString += FilterTypeForSelectedSystemOfUnits(tempd.GetType().Name, x.Name,
+                                    dataString += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, x.Name,
                                         x.GetValue(odata).ToString().Replace("\"", "'"), IsMetric);
                                 }
                             }
