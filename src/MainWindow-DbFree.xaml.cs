@@ -129,8 +129,8 @@ namespace WpfElraRiaDemo
             // The credits dialog is modal, so the constructor waits here until it closes. The
             // recalculation timer is already running and ticks inside the dialog's message loop,
             // so the first result pass can finish behind the dialog.
-            var x = new Credits {WindowStartupLocation = WindowStartupLocation.CenterScreen};
-            x.ShowDialog();
+            var credits = new Credits {WindowStartupLocation = WindowStartupLocation.CenterScreen};
+            credits.ShowDialog();
         }
 
         /// <summary>
@@ -1251,86 +1251,86 @@ namespace WpfElraRiaDemo
             // Items[i] is the group for _equipmentTypes[i].
             for (int i = 0; i < _equipmentTypes.Count; i++)
             {
-                int x = 0;
+                int count = 0;
 
-                var temp = (ArcticTreeViewItem) PartTvResults.Items[i];
+                var resultGroup = (ArcticTreeViewItem) PartTvResults.Items[i];
                 string equipTypeFilter = Regex.Replace(_equipmentTypes[i].EquipmentName, "[^A-Za-z0-9]", "");
                 // Looks up the grid by the name it was registered under: "grid" plus the equipment
                 // name with everything but letters and digits removed.
-                var ny = PartTvResults.FindName(string.Format("grid{0}", equipTypeFilter)) as DataGrid;
+                var grid = PartTvResults.FindName(string.Format("grid{0}", equipTypeFilter)) as DataGrid;
 
 
                 // Every group starts collapsed; only the colon search at the end reopens groups.
-                temp.IsExpanded = false;
+                resultGroup.IsExpanded = false;
 
                 // No grid means the type was built with a "No Data" item instead (DataExists was
                 // false), so the header shows (0).
-                if (ny == null)
+                if (grid == null)
                 {
-                    temp.Header = string.Format("{0} ({1})", _equipmentTypes[i].EquipmentName, x);
+                    resultGroup.Header = string.Format("{0} ({1})", _equipmentTypes[i].EquipmentName, count);
                 }
                 else
                 {
                     switch (i)
                     {
                         case 0:
-                            ny.ItemsSource = newAircraftCollection;
-                            x = newAircraftCollection.Count;
+                            grid.ItemsSource = newAircraftCollection;
+                            count = newAircraftCollection.Count;
                             break;
                         case 1:
-                            ny.ItemsSource = newBoomCollection;
-                            x = newBoomCollection.Count;
+                            grid.ItemsSource = newBoomCollection;
+                            count = newBoomCollection.Count;
                             break;
                         case 2:
-                            ny.ItemsSource = newCommsCollection;
-                            x = newCommsCollection.Count;
+                            grid.ItemsSource = newCommsCollection;
+                            count = newCommsCollection.Count;
                             break;
                         case 3:
-                            ny.ItemsSource = newDispersantCollection;
-                            x = newDispersantCollection.Count;
+                            grid.ItemsSource = newDispersantCollection;
+                            count = newDispersantCollection.Count;
                             break;
                         case 4:
-                            ny.ItemsSource = newISBCollection;
-                            x = newISBCollection.Count;
+                            grid.ItemsSource = newISBCollection;
+                            count = newISBCollection.Count;
                             break;
                         case 5:
-                            ny.ItemsSource = newWSCollection;
-                            x = newWSCollection.Count;
+                            grid.ItemsSource = newWSCollection;
+                            count = newWSCollection.Count;
                             break;
                         case 6:
-                            ny.ItemsSource = newPersonnelCollection;
-                            x = newPersonnelCollection.Count;
+                            grid.ItemsSource = newPersonnelCollection;
+                            count = newPersonnelCollection.Count;
                             break;
                         case 7:
-                            ny.ItemsSource = newPumpCollection;
-                            x = newPumpCollection.Count;
+                            grid.ItemsSource = newPumpCollection;
+                            count = newPumpCollection.Count;
                             break;
                         case 9:
-                            ny.ItemsSource = newSCUCollection;
-                            x = newSCUCollection.Count;
+                            grid.ItemsSource = newSCUCollection;
+                            count = newSCUCollection.Count;
                             break;
                         case 10:
-                            ny.ItemsSource = newSKSCollection;
-                            x = newSKSCollection.Count;
+                            grid.ItemsSource = newSKSCollection;
+                            count = newSKSCollection.Count;
                             break;
                         case 11:
-                            ny.ItemsSource = newMaterialCollection;
-                            x = newMaterialCollection.Count;
+                            grid.ItemsSource = newMaterialCollection;
+                            count = newMaterialCollection.Count;
                             break;
                         case 12:
-                            ny.ItemsSource = newSpecialistCollection;
-                            x = newSpecialistCollection.Count;
+                            grid.ItemsSource = newSpecialistCollection;
+                            count = newSpecialistCollection.Count;
                             break;
                         case 13:
-                            ny.ItemsSource = newSubseaCollection;
-                            x = newSubseaCollection.Count;
+                            grid.ItemsSource = newSubseaCollection;
+                            count = newSubseaCollection.Count;
                             break;
                         case 14:
-                            ny.ItemsSource = newTSCollection;
-                            x = newTSCollection.Count;
+                            grid.ItemsSource = newTSCollection;
+                            count = newTSCollection.Count;
                             break;
                         case 15:
-                            ny.ItemsSource = newVesselNonSkimmingCollection;
+                            grid.ItemsSource = newVesselNonSkimmingCollection;
 
                             var template15 = new FrameworkElementFactory(typeof (Button));
 
@@ -1354,12 +1354,12 @@ namespace WpfElraRiaDemo
 
                             // The grid is rebuilt on every ReCalculate, so each fresh grid gets
                             // this column exactly once.
-                            ny.Columns.Add(new DataGridTemplateColumn {CellTemplate = new DataTemplate {VisualTree = template15}});
+                            grid.Columns.Add(new DataGridTemplateColumn {CellTemplate = new DataTemplate {VisualTree = template15}});
 
-                            x = newVesselNonSkimmingCollection.Count;
+                            count = newVesselNonSkimmingCollection.Count;
                             break;
                         case 16:
-                            ny.ItemsSource = newVesselCollection;
+                            grid.ItemsSource = newVesselCollection;
 
                             var template16 = new FrameworkElementFactory(typeof (Button));
 
@@ -1375,29 +1375,29 @@ namespace WpfElraRiaDemo
                                         FreeText.Text = string.Format("{0}:", lbt.Tag as string);
                                     }));
 
-                            ny.Columns.Add(new DataGridTemplateColumn {CellTemplate = new DataTemplate {VisualTree = template16}});
+                            grid.Columns.Add(new DataGridTemplateColumn {CellTemplate = new DataTemplate {VisualTree = template16}});
 
-                            x = newVesselCollection.Count;
+                            count = newVesselCollection.Count;
                             break;
                     }
 
 
                     // The header shows the match count, e.g. "<name> (12)". Only groups that have
                     // a grid add to the total.
-                    temp.Header = string.Format("{0} ({1})", _equipmentTypes[i].EquipmentName, x);
-                    total += x;
+                    resultGroup.Header = string.Format("{0} ({1})", _equipmentTypes[i].EquipmentName, count);
+                    total += count;
 
                     // An empty result replaces the grid with a plain "No Data" item. Export and
                     // the auto-expand loop recognise that item by its exact type and skip the
                     // group.
-                    if (x == 0)
+                    if (count == 0)
                     {
-                        ny = null;
-                        temp.Items.Clear();
+                        grid = null;
+                        resultGroup.Items.Clear();
                         var t = new TreeViewItem {Header = "No Data"};
-                        temp.Items.Add(t);
-                        temp.IsExpanded = false;
-                        temp.Tag = -1;
+                        resultGroup.Items.Add(t);
+                        resultGroup.IsExpanded = false;
+                        resultGroup.Tag = -1;
                     }
                 }
             }
@@ -1648,7 +1648,7 @@ namespace WpfElraRiaDemo
             bool isMetric)
         {
             string output = string.Empty;
-            var x = new EquipmentCsvSystemOfUnitFields();
+            var unitFields = new EquipmentCsvSystemOfUnitFields();
 
             switch (equipTypeName)
             {
@@ -1658,130 +1658,130 @@ namespace WpfElraRiaDemo
                     // would also take the imperial fields, and an imperial export would take no
                     // fields at all. The same pattern repeats in every case below.
                     if (isMetric)
-                        if (x.AircraftMetric.Exists(i => i == fieldName))
+                        if (unitFields.AircraftMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.AircraftImperial.Exists(i => i == fieldName))
+                    else if (unitFields.AircraftImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "BoomData":
                     if (isMetric)
-                        if (x.BoomMetric.Exists(i => i == fieldName))
+                        if (unitFields.BoomMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.BoomImperial.Exists(i => i == fieldName))
+                    else if (unitFields.BoomImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "CommunicationEquipmentData":
                     if (isMetric)
-                        if (x.CommunicationEquipmentMetric.Exists(i => i == fieldName))
+                        if (unitFields.CommunicationEquipmentMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.CommunicationEquipmentImperial.Exists(i => i == fieldName))
+                    else if (unitFields.CommunicationEquipmentImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "DispersantData":
                     if (isMetric)
-                        if (x.DispersantMetric.Exists(i => i == fieldName))
+                        if (unitFields.DispersantMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.DispersantImperial.Exists(i => i == fieldName))
+                    else if (unitFields.DispersantImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "InSituBurnData":
                     if (isMetric)
-                        if (x.InSituBurnMetric.Exists(i => i == fieldName))
+                        if (unitFields.InSituBurnMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.InSituBurnImperial.Exists(i => i == fieldName))
+                    else if (unitFields.InSituBurnImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "OilyWaterSeparatorData":
                     if (isMetric)
-                        if (x.OilyWaterSeparatorMetric.Exists(i => i == fieldName))
+                        if (unitFields.OilyWaterSeparatorMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.OilyWaterSeparatorImperial.Exists(i => i == fieldName))
+                    else if (unitFields.OilyWaterSeparatorImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "PersonnelData":
                     if (isMetric)
-                        if (x.PersonnelMetric.Exists(i => i == fieldName))
+                        if (unitFields.PersonnelMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.PersonnelImperial.Exists(i => i == fieldName))
+                    else if (unitFields.PersonnelImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "PumpData":
                     if (isMetric)
-                        if (x.PumpMetric.Exists(i => i == fieldName))
+                        if (unitFields.PumpMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.PumpImperial.Exists(i => i == fieldName))
+                    else if (unitFields.PumpImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "ShorelineCleanerData":
                     if (isMetric)
-                        if (x.ShorelineCleanerMetric.Exists(i => i == fieldName))
+                        if (unitFields.ShorelineCleanerMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.ShorelineCleanerImperial.Exists(i => i == fieldName))
+                    else if (unitFields.ShorelineCleanerImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "SkimmerData":
                     if (isMetric)
-                        if (x.SkimmerMetric.Exists(i => i == fieldName))
+                        if (unitFields.SkimmerMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.SkimmerImperial.Exists(i => i == fieldName))
+                    else if (unitFields.SkimmerImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "SorbentTypeData":
                     if (isMetric)
-                        if (x.SorbentTypeMetric.Exists(i => i == fieldName))
+                        if (unitFields.SorbentTypeMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.SorbentTypeImperial.Exists(i => i == fieldName))
+                    else if (unitFields.SorbentTypeImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "SpecialistVehicleData":
                     if (isMetric)
-                        if (x.SpecialistVehicleMetric.Exists(i => i == fieldName))
+                        if (unitFields.SpecialistVehicleMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.SpecialistVehicleImperial.Exists(i => i == fieldName))
+                    else if (unitFields.SpecialistVehicleImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "SubseaEquipmentData":
                     if (isMetric)
-                        if (x.SubseaEquipmentMetric.Exists(i => i == fieldName))
+                        if (unitFields.SubseaEquipmentMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.SubseaEquipmentImperial.Exists(i => i == fieldName))
+                    else if (unitFields.SubseaEquipmentImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "TemporaryStorageData":
                     if (isMetric)
-                        if (x.TemporaryStorageMetric.Exists(i => i == fieldName))
+                        if (unitFields.TemporaryStorageMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.TemporaryStorageImperial.Exists(i => i == fieldName))
+                    else if (unitFields.TemporaryStorageImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "VesselData":
                     if (isMetric)
-                        if (x.VesselMetric.Exists(i => i == fieldName))
+                        if (unitFields.VesselMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.VesselImperial.Exists(i => i == fieldName))
+                    else if (unitFields.VesselImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 case "VesselNonSkimmingData":
                     if (isMetric)
-                        if (x.VesselNonSkimmingMetric.Exists(i => i == fieldName))
+                        if (unitFields.VesselNonSkimmingMetric.Exists(i => i == fieldName))
                             output = string.Format("\"{0}\",", fieldValue);
                         else;
-                    else if (x.VesselNonSkimmingImperial.Exists(i => i == fieldName))
+                    else if (unitFields.VesselNonSkimmingImperial.Exists(i => i == fieldName))
                         output = string.Format("\"{0}\",", fieldValue);
                     break;
                 default:
@@ -2098,7 +2098,7 @@ namespace WpfElraRiaDemo
             // digits. A copy still open in a PDF viewer from an earlier click therefore never
             // blocks the write. GetTempPath ends with a separator, so plain formatting yields a
             // valid path.
-            string o = string.Format("{0}temp.{1}.arcticUserManual.pdf", Path.GetTempPath(),
+            string manualPath = string.Format("{0}temp.{1}.arcticUserManual.pdf", Path.GetTempPath(),
                 DateTime.UtcNow.Ticks.ToString("X"));
             try
             {
@@ -2109,7 +2109,7 @@ namespace WpfElraRiaDemo
                     Assembly.GetExecutingAssembly().GetManifestResourceStream(
                         "WpfElraRiaDemo.Resources.arcticUserManual.pdf");
                 // ReSharper disable once AssignNullToNotNullAttribute
-                var fileStream = File.Create(o);
+                var fileStream = File.Create(manualPath);
                 // Rewinds to the start so the whole document is copied.
                 resDoc.Seek(0, SeekOrigin.Begin);
                 resDoc.CopyTo(fileStream);
@@ -2123,13 +2123,13 @@ namespace WpfElraRiaDemo
             }
 
             // The shell opens the .pdf in the default viewer.
-            System.Diagnostics.Process.Start(o);
+            System.Diagnostics.Process.Start(manualPath);
         }
 
         private void ImageAwesome_MouseLeftButtonUp_1(object sender, MouseButtonEventArgs e)
         {
-            var x = new Credits {WindowStartupLocation = WindowStartupLocation.CenterScreen};
-            x.ShowDialog();
+            var credits = new Credits {WindowStartupLocation = WindowStartupLocation.CenterScreen};
+            credits.ShowDialog();
         }
 
 
@@ -2751,21 +2751,21 @@ namespace WpfElraRiaDemo
                                 }
                             }
 
-                            foreach (PropertyInfo x in odata.GetType().GetProperties())
+                            foreach (PropertyInfo info in odata.GetType().GetProperties())
                             {
-                                if (x.GetValue(odata) == null)
+                                if (info.GetValue(odata) == null)
                                 {
                                     // A null value becomes an empty quoted field, so the columns
                                     // stay aligned.
-                                    dataString += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, x.Name,
+                                    dataString += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, info.Name,
                                         string.Empty, IsMetric);
                                 }
                                 else
                                 {
                                     // Double quotes inside a value become apostrophes, so every
                                     // value stays a single quoted CSV field.
-                                    dataString += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, x.Name,
-                                        x.GetValue(odata).ToString().Replace("\"", "'"), IsMetric);
+                                    dataString += FilterTypeForSelectedSystemOfUnits(odata.GetType().Name, info.Name,
+                                        info.GetValue(odata).ToString().Replace("\"", "'"), IsMetric);
                                 }
                             }
 
@@ -2815,7 +2815,7 @@ namespace WpfElraRiaDemo
 
                     if (data != null && data.Cast<object>().Any())
                     {
-                        ExcelWorksheet x = Excel.CreateSheet(ep, AutoFormatColumnText(item.Name));
+                        ExcelWorksheet ws = Excel.CreateSheet(ep, AutoFormatColumnText(item.Name));
                         string header = string.Empty;
 
                         int i = 1;
@@ -2838,17 +2838,17 @@ namespace WpfElraRiaDemo
                                 {
                                     int headerRow = 5;
                                     // Headers are rotated 45 degrees to keep long names narrow.
-                                    x.Cells[headerRow, i].Style.TextRotation = 45;
-                                    x.Cells[headerRow, i].Style.Fill.PatternType = ExcelFillStyle.Solid;
-                                    x.Cells[headerRow, i].Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
+                                    ws.Cells[headerRow, i].Style.TextRotation = 45;
+                                    ws.Cells[headerRow, i].Style.Fill.PatternType = ExcelFillStyle.Solid;
+                                    ws.Cells[headerRow, i].Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
 
-                                    x.Cells[headerRow, i].Style.Border.Top.Style = ExcelBorderStyle.Thin;
-                                    x.Cells[headerRow, i].Style.Border.Left.Style = ExcelBorderStyle.Thin;
-                                    x.Cells[headerRow, i].Style.Border.Right.Style = ExcelBorderStyle.Thin;
-                                    x.Cells[headerRow, i].Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
+                                    ws.Cells[headerRow, i].Style.Border.Top.Style = ExcelBorderStyle.Thin;
+                                    ws.Cells[headerRow, i].Style.Border.Left.Style = ExcelBorderStyle.Thin;
+                                    ws.Cells[headerRow, i].Style.Border.Right.Style = ExcelBorderStyle.Thin;
+                                    ws.Cells[headerRow, i].Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
 
-                                    x.Cells[headerRow, i].Value = AutoFormatColumnText(info.Name);
-                                    x.Cells[headerRow, i].Style.Font.Bold = true;
+                                    ws.Cells[headerRow, i].Value = AutoFormatColumnText(info.Name);
+                                    ws.Cells[headerRow, i].Style.Font.Bold = true;
 
                                     i++;
                                 }
@@ -2856,23 +2856,23 @@ namespace WpfElraRiaDemo
 
                             foreach (PropertyInfo info in odata.GetType().GetProperties())
                             {
-                                x.Cells[startRow, j].Style.Border.Top.Style = ExcelBorderStyle.Thin;
-                                x.Cells[startRow, j].Style.Border.Left.Style = ExcelBorderStyle.Thin;
-                                x.Cells[startRow, j].Style.Border.Right.Style = ExcelBorderStyle.Thin;
-                                x.Cells[startRow, j].Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
+                                ws.Cells[startRow, j].Style.Border.Top.Style = ExcelBorderStyle.Thin;
+                                ws.Cells[startRow, j].Style.Border.Left.Style = ExcelBorderStyle.Thin;
+                                ws.Cells[startRow, j].Style.Border.Right.Style = ExcelBorderStyle.Thin;
+                                ws.Cells[startRow, j].Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
 
                                 // Null becomes an empty string, so the ToString call below always
                                 // has a value.
-                                x.Cells[startRow, j].Value = info.GetValue(odata, null) ?? string.Empty;
+                                ws.Cells[startRow, j].Value = info.GetValue(odata, null) ?? string.Empty;
                                 // The lower-case prefix check catches both http and https. Such
                                 // cells get a HYPERLINK formula with the address as both target
                                 // and display text, styled as a link.
-                                if (x.Cells[startRow, j].Value.ToString().ToLower().StartsWith("http"))
+                                if (ws.Cells[startRow, j].Value.ToString().ToLower().StartsWith("http"))
                                 {
-                                    x.Cells[startRow, j].Formula = string.Format("HYPERLINK(\"{0}\",\"{1}\")",
-                                        x.Cells[startRow, j].Value, x.Cells[startRow, j].Value);
-                                    x.Cells[startRow, j].Style.Font.UnderLine = true;
-                                    x.Cells[startRow, j].Style.Font.Color.SetColor(System.Drawing.Color.Blue);
+                                    ws.Cells[startRow, j].Formula = string.Format("HYPERLINK(\"{0}\",\"{1}\")",
+                                        ws.Cells[startRow, j].Value, ws.Cells[startRow, j].Value);
+                                    ws.Cells[startRow, j].Style.Font.UnderLine = true;
+                                    ws.Cells[startRow, j].Style.Font.Color.SetColor(System.Drawing.Color.Blue);
                                 }
                                 j++;
                             }
@@ -2880,34 +2880,34 @@ namespace WpfElraRiaDemo
 
                         // Columns are fitted before the title rows are written, so the long texts
                         // in A1 to A3 do not widen column A.
-                        if (x.Dimension != null)
+                        if (ws.Dimension != null)
                         {
-                            x.Cells[x.Dimension.Address].AutoFitColumns();
+                            ws.Cells[ws.Dimension.Address].AutoFitColumns();
                         }
 
-                        x.Cells[1, 1].Value = "**FOR OFFICIAL USE ONLY**";
-                        x.Cells[1, 1].Style.Font.Size = 13.5f;
-                        x.Cells[1, 1].Style.Font.Color.SetColor(System.Drawing.Color.Red);
-                        x.Cells[1, 1].Style.Font.Bold = true;
+                        ws.Cells[1, 1].Value = "**FOR OFFICIAL USE ONLY**";
+                        ws.Cells[1, 1].Style.Font.Size = 13.5f;
+                        ws.Cells[1, 1].Style.Font.Color.SetColor(System.Drawing.Color.Red);
+                        ws.Cells[1, 1].Style.Font.Bold = true;
 
-                        x.Cells[2, 1].Value = string.Format("{0} (Filtered export provided by the {1})",
+                        ws.Cells[2, 1].Value = string.Format("{0} (Filtered export provided by the {1})",
                             AutoFormatColumnText(item.Name).ToUpper(), Title);
-                        x.Cells[2, 1].Style.Font.Size = 13.5f;
-                        x.Cells[2, 1].Style.Font.Bold = true;
+                        ws.Cells[2, 1].Style.Font.Size = 13.5f;
+                        ws.Cells[2, 1].Style.Font.Bold = true;
 
-                        x.Cells[3, 1].Value = GetFilterByString(item);
-                        x.Cells[3, 1].Style.Font.Size = 11.5f;
-                        x.Cells[3, 1].Style.Font.Bold = true;
+                        ws.Cells[3, 1].Value = GetFilterByString(item);
+                        ws.Cells[3, 1].Style.Font.Size = 11.5f;
+                        ws.Cells[3, 1].Style.Font.Bold = true;
 
                         // Runs last, after all cells and title rows exist, because the
                         // conversion's column numbers refer to the full layout.
                         if (isMetric)
                         {
-                            x = ConvertToMetric(x, item.Name);
+                            ws = ConvertToMetric(ws, item.Name);
                         }
                         else
                         {
-                            x = ConvertToImperial(x, item.Name);
+                            ws = ConvertToImperial(ws, item.Name);
                         }
                     }
                 }
