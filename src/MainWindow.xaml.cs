@@ -935,34 +935,34 @@ namespace WpfElraRiaDemo
                 SqlDataReader dr = comm.ExecuteReader();
                 while (dr.Read())
                 {
-                    var cb = new TreeViewItem();
-                    string cbTag = dr.GetString(1);
+                    var tvi = new TreeViewItem();
+                    string typeName = dr.GetString(1);
                     // Element names may hold only letters, digits and underscores, so everything
                     // else is stripped, as in "Subsea Equipment" to "SubseaEquipment".
-                    string tempIndex = Regex.Replace(cbTag, "[^A-Za-z0-9]", "");
-                    cb.Header = cbTag;
-                    cb.Name = tempIndex;
-                    cb.Tag = dr.GetInt32(0).ToString();
-                    cb.FontWeight = FontWeights.Normal;
+                    string name = Regex.Replace(typeName, "[^A-Za-z0-9]", "");
+                    tvi.Header = typeName;
+                    tvi.Name = name;
+                    tvi.Tag = dr.GetInt32(0).ToString();
+                    tvi.FontWeight = FontWeights.Normal;
                     var tvSubType = new TreeViewItem
                     {
                         Header = "Sub Type",
-                        Name = tempIndex + "SubType",
+                        Name = name + "SubType",
                         Tag = dr.GetInt32(0).ToString()
                     };
-                    cb.Items.Add(tvSubType);
+                    tvi.Items.Add(tvSubType);
 
                     var tvTaskOption = new TreeViewItem
                     {
                         Header = "Task Option",
-                        Name = tempIndex + "TaskOption",
+                        Name = name + "TaskOption",
                         Tag = dr.GetInt32(0).ToString()
                     };
-                    cb.Items.Add(tvTaskOption);
-                    tvEquipment.Items.Add(cb);
+                    tvi.Items.Add(tvTaskOption);
+                    tvEquipment.Items.Add(tvi);
                     // Makes the node findable through tvEquipment.FindName. Two type names that
                     // strip to the same text would make this call throw.
-                    tvEquipment.RegisterName(tempIndex, cb);
+                    tvEquipment.RegisterName(name, tvi);
                 }
             }
         }
